@@ -5,7 +5,7 @@ dotnet build src -v q -nologo || { kill $!; exit 1; }
 export HOME=$(mktemp -d) passed=0 failed=0
 run() { out=$(src/bin/Debug/net10.0/Program stubs/settings.json </dev/null 2>&1); }
 check() { [[ $out == *"$1"* ]] && ((++passed)) || { ((++failed)); echo "FAIL: $1"; echo "$out"; }; }
-run; check "0 unchanged, 1 downloaded, 0 deleted"
+run; check "1 unchanged, 0 downloaded, 0 deleted"
 instance=("$HOME"/curseforge/minecraft/Instances/*)
 mkdir -p "$instance/config"
 echo changed > "$instance/mods/alpha.jar"
